@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 
@@ -209,6 +210,47 @@ namespace DbwLogger
                     return true;
                 }
                 return false;
+            }
+
+            /// <summary>
+            /// The recording thread. It writes each message received on a channel whose bit is set
+            /// in bits_ to the file, as the logger delivered it, counts the messages and the bus
+            /// error reports, and ends by itself once stop_ is set.
+            /// </summary>
+            private void threadRecord()
+            {
+                int handle = DbwLoggerDll.dbwOpen(location_);
+                if (handle < 0) {
+                    status_ = "Cannot open the device";
+                    just_finished_ = true;
+                    return;
+                }
+                FileStream file;
+                try {
+                    file = new FileStream(filename_, FileMode.Create, FileAccess.Write);
+                } catch (Exception e) {
+                    DbwLoggerDll.dbwClose(handle);
+                    status_ = "Cannot create " + filename_ + ": " + e.Message;
+                    just_finished_ = true;
+                    return;
+                }
+                status_ = "Recording to " + filename_;
+                byte[] msg = new byte[DbwLoggerDll.MSG_SIZE];
+                while (!stop_) {
+                    if (0 < DbwLoggerDll.dbwRead(handle, msg, 100)) {
+                        UInt32 chan = msg[0];
+                        if (msg[1] != 0) {
+                            incError(chan, (msg[1] & 1) != 0, (msg[1] & 2) != 0);
+                        } else if ((bits_ & (1 << (int)chan)) != 0) {
+                            file.Write(msg, 0, msg.Length);
+                            incCount(chan);
+                        }
+                    }
+                }
+                file.Close();
+                DbwLoggerDll.dbwClose(handle);
+                status_ = "Recorded " + count_total_ + " messages to " + filename_;
+                just_finished_ = true;
             }
 
             /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace DbwLogger
@@ -103,9 +104,8 @@ namespace DbwLogger
                     // last value instead of dropping to zero.
                     if (running) {
                         // The previous value is parsed back from the label text, so the labels
-                        // hold state between ticks. If count is lower than the old text (after a
-                        // new startRecord resets counters), the unsigned subtraction wraps and a
-                        // very large rate is shown for one tick.
+                        // hold state between ticks. btnRecord_Click sets them back to 0 when a new
+                        // startRecord resets the counters.
                         UInt32 rate = (count - Convert.ToUInt32(lblCount.Text)) * 5;
                         String newRate = "" + rate;
                         // Text is assigned only when it differs, to avoid needless label repaints
@@ -274,6 +274,66 @@ namespace DbwLogger
             return 0;
         }
 
+        /// <summary>
+        /// Adds a row for each logger plugged in and removes the rows of loggers that are gone.
+        /// Rows already listed stay, so a selection survives. With autoSelect and no row selected,
+        /// the first selectable row is selected, and with Auto Record also ticked it is recorded
+        /// when setButtons enables Record. first is true only on the call from FormMain_Load,
+        /// before the window is shown, and then nothing is recorded.
+        /// </summary>
+        private void refreshList(bool autoSelect, bool first)
+        {
+            byte[] locations = new byte[3 * 128];
+            int found = DbwLoggerDll.dbwListDevices(locations, 128);
+            String[] names = new String[found];
+            for (int i = 0; i < found; ++i) {
+                names[i] = locations[3 * i] + ":" + locations[3 * i + 1] + ":" + locations[3 * i + 2];
+            }
+            ListView.ListViewItemCollection items = listDevices.Items;
+            for (int i = items.Count - 1; i >= 0; --i) {
+                if (!names.Contains(items[i].Name)) {
+                    items.RemoveAt(i);
+                }
+            }
+            foreach (String name in names) {
+                if (!items.ContainsKey(name)) {
+                    refreshListItem(items, items.Add(name, name, -1).Index, true);
+                }
+            }
+            if (autoSelect && listDevices.SelectedIndices.Count == 0) {
+                foreach (ListViewItem item in items) {
+                    // A row with a single subitem is not selectable, as in setButtons.
+                    if (1 < item.SubItems.Count) {
+                        // listDevices_SelectedIndexChanged runs setButtons for the new selection.
+                        item.Selected = true;
+                        if (!first && cbAutoRecord.Checked && btnRecord.Enabled) {
+                            btnRecord_Click(btnRecord, EventArgs.Empty);
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads the version of the logger on row index into its second subitem. A row whose
+        /// version cannot be read keeps a single subitem. added is true for a row just added,
+        /// which has no version yet.
+        /// </summary>
+        private void refreshListItem(ListView.ListViewItemCollection items, int index, bool added)
+        {
+            ListViewItem item = items[index];
+            if (!added) {
+                while (1 < item.SubItems.Count) {
+                    item.SubItems.RemoveAt(1);
+                }
+            }
+            StringBuilder version = new StringBuilder(64);
+            if (DbwLoggerDll.dbwGetVersion(locationFromString(item.Text), version, version.Capacity) != 0) {
+                item.SubItems.Add(version.ToString());
+            }
+        }
+
         private void listDevices_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (0 < listDevices.SelectedIndices.Count) {
@@ -315,9 +375,15 @@ namespace DbwLogger
                         // cannot start another recording. startRecord also refuses while a thread
                         // is alive.
                         setButtonsRecording();
-                        device_thread_.startRecord(
+                        if (device_thread_.startRecord(
                             locationFromString(listDevices.Items[listDevices.SelectedIndices[i]].SubItems[0].Text),
-                            saveFileDialog1.FileName, bits);
+                            saveFileDialog1.FileName, bits)) {
+                            lblCountHS2.Text = "0";
+                            lblCountPSCM.Text = "0";
+                            lblCountPriv.Text = "0";
+                            lblCountHS1.Text = "0";
+                            lblCountTotal.Text = "0";
+                        }
                     }
                 }
             }
