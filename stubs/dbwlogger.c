@@ -44,17 +44,24 @@ uint32_t dbwMakeLocation(uint8_t bus, uint8_t port, uint8_t address)
     return ((uint32_t)bus << 16) | ((uint32_t)port << 8) | address;
 }
 
-/* Calls found() for each logger line of the file and, when h is set, fills it with the messages
- * of the logger at location and marks it used if that logger is there. */
-static void readLoggers(void (*found)(uint32_t, const char *, void *), void *arg,
-                       uint32_t location, dbw_handle *h)
+typedef struct {
+    uint32_t location;
+    char version[64]; /* empty when it cannot be read */
+} dbw_logger;
+
+#define MAX_LOGGERS 128
+
+/* Reads the loggers of the file, at most MAX_LOGGERS, and returns how many. When h is set, fills
+ * it with the messages of the logger at location. */
+static int readLoggers(dbw_logger *loggers, uint32_t location, dbw_handle *h)
 {
     const char *name = getenv("DBW_LOGGERS");
     FILE *f = name ? fopen(name, "r") : NULL;
     char line[512];
+    int n = 0;
     int mine = 0;
     if (!f) {
-        return;
+        return 0;
     }
     while (fgets(line, sizeof line, f)) {
         char word[16];
@@ -65,16 +72,13 @@ static void readLoggers(void (*found)(uint32_t, const char *, void *), void *arg
         if (strcmp(word, "logger") == 0) {
             unsigned a, b, c;
             char version[64] = "";
-            if (sscanf(line + pos, "%u:%u:%u %63s", &a, &b, &c, version) < 3) {
+            mine = 0;
+            if (n == MAX_LOGGERS || sscanf(line + pos, "%u:%u:%u %63s", &a, &b, &c, version) < 3) {
                 continue;
             }
-            uint32_t loc = dbwMakeLocation(a, b, c);
-            mine = loc == location;
-            if (h) {
-                h->used |= mine;
-            } else {
-                found(loc, version, arg);
-            }
+            loggers[n].location = dbwMakeLocation(a, b, c);
+            strcpy(loggers[n].version, version);
+            mine = loggers[n++].location == location;
         } else if (mine && h && h->count < MAX_MSGS) {
             dbw_msg *m = &h->msgs[h->count];
             unsigned chan, value;
@@ -105,66 +109,58 @@ static void readLoggers(void (*found)(uint32_t, const char *, void *), void *arg
         }
     }
     fclose(f);
+    return n;
 }
 
-typedef struct {
-    uint8_t *locations;
-    int max;
-    int n;
-} list_arg;
-
-static void listOne(uint32_t loc, const char *version, void *arg)
+/* Returns the logger at location among the n read, or NULL. */
+static dbw_logger *findLogger(dbw_logger *loggers, int n, uint32_t location)
 {
-    list_arg *l = arg;
-    if (l->n < l->max) {
-        l->locations[3 * l->n] = loc >> 16;
-        l->locations[3 * l->n + 1] = loc >> 8;
-        l->locations[3 * l->n + 2] = loc;
-        ++l->n;
+    for (int i = 0; i < n; ++i) {
+        if (loggers[i].location == location) {
+            return &loggers[i];
+        }
     }
+    return NULL;
 }
 
 /* Fills three bytes (bus, port, address) per attached logger; returns how many, at most max. */
 int dbwListDevices(uint8_t *locations, int max)
 {
-    list_arg l = { locations, max, 0 };
-    readLoggers(listOne, &l, 0xFFFFFFFF, NULL);
-    return l.n;
-}
-
-typedef struct {
-    uint32_t location;
-    char *version;
-    int size;
-    int res;
-} version_arg;
-
-static void versionOne(uint32_t loc, const char *version, void *arg)
-{
-    version_arg *v = arg;
-    if (loc == v->location && version[0] && v->size > 0) {
-        snprintf(v->version, v->size, "%s", version);
-        v->res = 1;
+    dbw_logger loggers[MAX_LOGGERS];
+    int n = readLoggers(loggers, 0, NULL);
+    for (int i = 0; i < n && i < max; ++i) {
+        locations[3 * i] = loggers[i].location >> 16;
+        locations[3 * i + 1] = loggers[i].location >> 8;
+        locations[3 * i + 2] = loggers[i].location;
     }
+    return n < max ? n : max;
 }
 
 /* Returns 1 with the firmware version of the logger at location, 0 when it cannot be read. */
 int dbwGetVersion(uint32_t location, char *version, int size)
 {
-    version_arg v = { location, version, size, 0 };
-    readLoggers(versionOne, &v, 0xFFFFFFFF, NULL);
-    return v.res;
+    dbw_logger loggers[MAX_LOGGERS];
+    dbw_logger *l = findLogger(loggers, readLoggers(loggers, 0, NULL), location);
+    if (!l || !l->version[0] || size <= 0) {
+        return 0;
+    }
+    snprintf(version, size, "%s", l->version);
+    return 1;
 }
 
 /* Returns a handle, or -1 when no logger is at location. */
 int dbwOpen(uint32_t location)
 {
+    dbw_logger loggers[MAX_LOGGERS];
     for (int i = 0; i < MAX_HANDLES; ++i) {
         if (!handles[i].used) {
             handles[i].count = 0;
             handles[i].next = 0;
-            readLoggers(NULL, NULL, location, &handles[i]);
-            return handles[i].used ? i : -1;
+            if (!findLogger(loggers, readLoggers(loggers, location, &handles[i]), location)) {
+                return -1;
+            }
+            handles[i].used = 1;
+            return i;
         }
     }
     return -1;

@@ -84,11 +84,12 @@ namespace DbwLogger.Tests
         [Fact]
         public void StartShowsTitleIconAndDeviceList()
         {
-            open("");
+            open("logger 1:4:2 1.4\n");
             Assert.Equal("Drive-By-Wire Logger v1.4", form_.Text);
             Assert.NotNull(form_.Icon);
             Assert.Equal("BUS", list().Columns[0].Text);
             Assert.Equal("Version", list().Columns[1].Text);
+            Assert.Equal("1:4:2", list().Items[0].Text);
         }
 
         [Fact]
