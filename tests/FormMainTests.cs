@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using DbwLogger;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -106,8 +105,7 @@ namespace DbwLogger.Tests
             Assert.False(get<Button>("btnRecord").Enabled);
 
             File.WriteAllText(loggers_, "logger 1:5:3\n");
-            ticks(1);
-            Assert.Single(list().Items);
+            pump(() => list().Items.Count == 1);
             Assert.True(list().Items["1:5:3"].Selected);
         }
 
@@ -211,7 +209,7 @@ namespace DbwLogger.Tests
             for (int run = 0; run < 2; ++run) {
                 get<Button>("btnRecord").PerformClick();
                 ticks(3, () => Assert.True(Convert.ToUInt32(get<Label>("lblRateTotal").Text) <= 1000));
-                Assert.Equal("40", get<Label>("lblCountTotal").Text);
+                pump(() => get<Label>("lblCountTotal").Text == "40");
                 get<Button>("btnStop").PerformClick();
                 pump(() => get<Button>("btnRecord").Enabled);
             }
