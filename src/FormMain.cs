@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing.Imaging;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
