@@ -86,12 +86,8 @@ namespace DbwLogger
                             lblErrTx = lblErrTxHS1;
                             break;
                         default:
-                            lblCount = null;
-                            lblRate = null;
-                            lblErrRx = null;
-                            lblErrTx = null;
-                            // Not reachable while the loop stops at 4. It is kept so each label
-                            // stays definitely assigned.
+                            // Not reachable while the loop stops at 4. Without it the labels
+                            // would not be definitely assigned.
                             continue;
                     }
                     UInt32 chan = num * 2;
