@@ -197,7 +197,7 @@ namespace DbwLogger
             // saveFileDialog1
             // 
             this.saveFileDialog1.Filter = "DBW files|*.dbw|All files|*.*";
-            this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk_1);
+            this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
             // 
             // cbRxHS1
             // 

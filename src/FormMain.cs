@@ -397,7 +397,7 @@ namespace DbwLogger
             saveFileDialog1.ShowDialog();
         }
 
-        private void saveFileDialog1_FileOk_1(object sender, CancelEventArgs e)
+        private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
         {
             lblFileName.Text = saveFileDialog1.FileName;
             setButtons();

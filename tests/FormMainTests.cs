@@ -65,7 +65,7 @@ namespace DbwLogger.Tests
         private void chooseFile(String name)
         {
             ((SaveFileDialog)field(form_, "saveFileDialog1")).FileName = name;
-            typeof(FormMain).GetMethod("saveFileDialog1_FileOk_1", BindingFlags.NonPublic | BindingFlags.Instance)
+            typeof(FormMain).GetMethod("saveFileDialog1_FileOk", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form_, new object[] { null, null });
         }
 
